@@ -10,7 +10,7 @@ namespace Braterel.Media
         /// </summary>
         [System.Obsolete]
         public List<string> IceUrls { get { return mIceUrls; } set {
-                if(mIceUrls == null)
+                if(value == null)
                 {
                     throw new System.NullReferenceException("IceUrls is not allowed to be null.");
                 }
