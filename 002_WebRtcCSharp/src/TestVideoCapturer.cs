@@ -8,6 +8,8 @@ using System.Runtime.InteropServices;
 /// pointer for its own native calls.
 /// </summary>
 public class TestVideoCapturer : VideoCapturer {
+  private HandleRef swigCPtr;
+
   internal TestVideoCapturer(global::System.IntPtr cPtr, bool cMemoryOwn) : base(WebRtcSwigPINVOKE.TestVideoCapturer_SWIGUpcast(cPtr), cMemoryOwn) {
     swigCPtr = new HandleRef(this, cPtr);
   }

@@ -1,0 +1,22 @@
+namespace WebRtcCSharp {
+
+using System;
+using System.Runtime.InteropServices;
+
+public class SWIGTYPE_p_p_VideoCaptureExternal {
+  internal SWIGTYPE_p_p_VideoCaptureExternal(global::System.IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_p_VideoCaptureExternal() {
+    swigCPtr = new HandleRef(null, global::System.IntPtr.Zero);
+  }
+
+  internal static HandleRef getCPtr(SWIGTYPE_p_p_VideoCaptureExternal obj) {
+    return (obj == null) ? new HandleRef(null, global::System.IntPtr.Zero) : obj.swigCPtr;
+  }
+
+    private global::System.Runtime.InteropServices.HandleRef swigCPtr;
+}
+
+}

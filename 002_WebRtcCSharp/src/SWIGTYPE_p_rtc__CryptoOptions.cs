@@ -1,0 +1,22 @@
+namespace WebRtcCSharp {
+
+using System;
+using System.Runtime.InteropServices;
+
+public class SWIGTYPE_p_rtc__CryptoOptions {
+  internal SWIGTYPE_p_rtc__CryptoOptions(global::System.IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_rtc__CryptoOptions() {
+    swigCPtr = new HandleRef(null, global::System.IntPtr.Zero);
+  }
+
+  internal static HandleRef getCPtr(SWIGTYPE_p_rtc__CryptoOptions obj) {
+    return (obj == null) ? new HandleRef(null, global::System.IntPtr.Zero) : obj.swigCPtr;
+  }
+
+    private global::System.Runtime.InteropServices.HandleRef swigCPtr;
+}
+
+}

@@ -1,0 +1,22 @@
+namespace WebRtcCSharp {
+
+using System;
+using System.Runtime.InteropServices;
+
+public class SWIGTYPE_p_rtc__scoped_refptrT_webrtc__StreamCollectionInterface_t {
+  internal SWIGTYPE_p_rtc__scoped_refptrT_webrtc__StreamCollectionInterface_t(global::System.IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_rtc__scoped_refptrT_webrtc__StreamCollectionInterface_t() {
+    swigCPtr = new HandleRef(null, global::System.IntPtr.Zero);
+  }
+
+  internal static HandleRef getCPtr(SWIGTYPE_p_rtc__scoped_refptrT_webrtc__StreamCollectionInterface_t obj) {
+    return (obj == null) ? new HandleRef(null, global::System.IntPtr.Zero) : obj.swigCPtr;
+  }
+
+    private global::System.Runtime.InteropServices.HandleRef swigCPtr;
+}
+
+}

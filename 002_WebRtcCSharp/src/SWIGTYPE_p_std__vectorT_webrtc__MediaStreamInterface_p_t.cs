@@ -1,0 +1,22 @@
+namespace WebRtcCSharp {
+
+using System;
+using System.Runtime.InteropServices;
+
+public class SWIGTYPE_p_std__vectorT_webrtc__MediaStreamInterface_p_t {
+  internal SWIGTYPE_p_std__vectorT_webrtc__MediaStreamInterface_p_t(global::System.IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_std__vectorT_webrtc__MediaStreamInterface_p_t() {
+    swigCPtr = new HandleRef(null, global::System.IntPtr.Zero);
+  }
+
+  internal static HandleRef getCPtr(SWIGTYPE_p_std__vectorT_webrtc__MediaStreamInterface_p_t obj) {
+    return (obj == null) ? new HandleRef(null, global::System.IntPtr.Zero) : obj.swigCPtr;
+  }
+
+    private global::System.Runtime.InteropServices.HandleRef swigCPtr;
+}
+
+}
