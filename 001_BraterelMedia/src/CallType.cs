@@ -60,7 +60,12 @@ namespace Braterel.Media
         /// Configuration failed.
         /// This happens for example because permission for the microphone is lacking.
         /// </summary>
-        ConfigurationFailed
+        ConfigurationFailed,
+
+        /// <summary>
+        /// New raw audio frames of a remote peer are available.
+        /// </summary>
+        AudioFramesUpdate
     }    
 
     /// <summary>

@@ -56,6 +56,15 @@ public class DataBuffer : IDisposable {
     return WebRtcSwigPINVOKE.DataBuffer_size(swigCPtr);
   }
 
+  public uint GetData(byte[] ptrToBuffer, uint bufferByteLength) {
+    unsafe{
+      fixed(byte* ptrToBuffer_ = ptrToBuffer) {
+        uint ret = WebRtcSwigPINVOKE.DataBuffer_GetData(swigCPtr, (IntPtr)ptrToBuffer_, bufferByteLength);
+        return ret;
+      }
+    }
+  }
+
   public CopyOnWriteBuffer data {
     set {
       WebRtcSwigPINVOKE.DataBuffer_data_set(swigCPtr, CopyOnWriteBuffer.getCPtr(value));

@@ -33,6 +33,14 @@ public class StringVector : IDisposable, System.Collections.Generic.IEnumerable<
     }
   }
 
+  public StringVector() : this(WebRtcSwigPINVOKE.new_StringVector(), true) {
+  }
+
+  public void Add(string x) {
+    WebRtcSwigPINVOKE.StringVector_Add(swigCPtr, x);
+    if (WebRtcSwigPINVOKE.SWIGPendingException.Pending) throw WebRtcSwigPINVOKE.SWIGPendingException.Retrieve();
+  }
+
   public int Count {
     get {
       return (int)size();

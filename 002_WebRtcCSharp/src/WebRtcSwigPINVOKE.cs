@@ -778,6 +778,9 @@ class WebRtcSwigPINVOKE {
   [DllImport("WebRtcSwig", EntryPoint="CSharp_DataBuffer_binary_set")]
   public static extern void DataBuffer_binary_set(HandleRef jarg1, bool jarg2);
 
+  [DllImport("WebRtcSwig", EntryPoint="CSharp_DataBuffer_GetData")]
+  public static extern uint DataBuffer_GetData(HandleRef jarg1, IntPtr jarg2, uint jarg3);
+
   [DllImport("WebRtcSwig", EntryPoint="CSharp_DataBuffer_data_get")]
   public static extern IntPtr DataBuffer_data_get(HandleRef jarg1);
 
@@ -2889,6 +2892,12 @@ class WebRtcSwigPINVOKE {
 
   [DllImport("WebRtcSwig", EntryPoint="CSharp_StreamCollectionInterface_SWIGUpcast")]
   public static extern IntPtr StreamCollectionInterface_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("WebRtcSwig", EntryPoint="CSharp_new_StringVector")]
+  public static extern IntPtr new_StringVector();
+
+  [DllImport("WebRtcSwig", EntryPoint="CSharp_StringVector_Add")]
+  public static extern void StringVector_Add(HandleRef jarg1, string jarg2);
 
   [DllImport("WebRtcSwig", EntryPoint="CSharp_StringVector_getitem")]
   public static extern string StringVector_getitem(HandleRef jarg1, int jarg2);

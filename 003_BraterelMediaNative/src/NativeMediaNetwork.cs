@@ -31,8 +31,8 @@ namespace Braterel.Media.Native
         protected MediaConfig mConfig;
 
         /// <summary>
-        /// Moves NotSet -&gt; Progress -&gt; Successful or Failed within Configure.
-        /// ResetConfiguration sets it back to NotSet.
+        /// Moves NoConfiguration -&gt; InProgress -&gt; Successful or Failed within Configure.
+        /// ResetConfiguration sets it back to NoConfiguration.
         /// </summary>
         protected MediaConfigurationState mConfigurationState;
 
@@ -41,7 +41,7 @@ namespace Braterel.Media.Native
         public NativeMediaNetwork(SignalingConfig signalingConfig,
             IceServer[] urls, NativeWebRtcNetworkFactory factory) : base(signalingConfig, urls, factory)
         {
-            this.mConfigurationState = MediaConfigurationState.NotSet;
+            this.mConfigurationState = MediaConfigurationState.NoConfiguration;
         }
 
         /// <summary>
@@ -53,7 +53,7 @@ namespace Braterel.Media.Native
             // The config is stored before any checks, and CreatePeer reads it even when
             // configuration fails.
             this.mConfig = config;
-            this.mConfigurationState = MediaConfigurationState.Progress;
+            this.mConfigurationState = MediaConfigurationState.InProgress;
 
             // remove old configuration if there is any
             if (mLocalStream != null)
@@ -210,7 +210,7 @@ namespace Braterel.Media.Native
         public void ResetConfiguration()
         {
             mConfigurationError = null;
-            mConfigurationState = MediaConfigurationState.NotSet;
+            mConfigurationState = MediaConfigurationState.NoConfiguration;
         }
 
         /// <summary>
