@@ -1,0 +1,68 @@
+using System.Linq;
+using Braterel.Media;
+using Braterel.Media.Native;
+using Braterel.Net;
+using Xunit;
+
+namespace Braterel.Tests
+{
+    public class NativeCallTest : IClassFixture<SignalingServerFixture>
+    {
+        private SignalingServerFixture mServer;
+
+        public NativeCallTest(SignalingServerFixture server)
+        {
+            mServer = server;
+        }
+
+        private NetworkConfig Config(bool websocket)
+        {
+            return new NetworkConfig { SignalingUrl = websocket ? mServer.Url : "" };
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void CallJob(bool websocket)
+        {
+            using (var factory = new NativeWebRtcCallFactory())
+            {
+                Assert.Contains("Stand-in Camera", factory.GetVideoDevices());
+
+                var listener = factory.Create(Config(websocket));
+                var caller = factory.Create(Config(websocket));
+                var rec = new CallRecorder(listener, caller);
+
+                var config = new MediaConfig { IdealWidth = 160, IdealHeight = 120 };
+                listener.Configure(config);
+                rec.WaitFor<CallEventArgs>(CallEventType.ConfigurationComplete);
+                var local = rec.WaitFor<FrameUpdateEventArgs>(CallEventType.FrameUpdate, f => !f.IsRemote);
+                Assert.Equal(160, local.Frame.Width);
+                Assert.Equal(120, local.Frame.Height);
+                Assert.Equal(160 * 120 * 4, local.Frame.Buffer.Length);
+
+                string address = "NativeCallTest_job_" + websocket;
+                listener.Listen(address);
+                Assert.Equal(address, rec.WaitFor<WaitForIncomingCallEventArgs>(CallEventType.WaitForIncomingCall).Address);
+
+                // the caller is not configured: Call runs with the default configuration
+                caller.Call(address);
+                var accepted1 = rec.WaitFor<CallAcceptedEventArgs>(CallEventType.CallAccepted);
+                var accepted2 = rec.WaitFor<CallAcceptedEventArgs>(CallEventType.CallAccepted);
+
+                listener.Send("hello caller");
+                Assert.Equal("hello caller", rec.WaitFor<MessageEventArgs>(CallEventType.Message).Content);
+                caller.Send("hello listener");
+                Assert.Equal("hello listener", rec.WaitFor<MessageEventArgs>(CallEventType.Message).Content);
+
+                // the caller's default configuration: 320x240 frames reach the listener
+                var remote = rec.WaitFor<FrameUpdateEventArgs>(CallEventType.FrameUpdate, f => f.IsRemote && f.Frame.Width == 320);
+                Assert.Equal(240, remote.Frame.Height);
+
+                caller.Dispose();
+                rec.WaitFor<CallEndedEventArgs>(CallEventType.CallEnded);
+                Assert.Equal(AWebRtcCall.CallState.Closed, ((AWebRtcCall)listener).State);
+            }
+        }
+    }
+}
