@@ -64,5 +64,76 @@ namespace Braterel.Tests
                 Assert.Equal(AWebRtcCall.CallState.Closed, ((AWebRtcCall)listener).State);
             }
         }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void TakenAddressAndNobodyListeningFail(bool websocket)
+        {
+            using (var factory = new NativeWebRtcCallFactory())
+            {
+                var first = factory.Create(Config(websocket));
+                var second = factory.Create(Config(websocket));
+                var rec = new CallRecorder(first, second);
+                string address = "NativeCallTest_taken_" + websocket;
+
+                first.Listen(address);
+                rec.WaitFor<WaitForIncomingCallEventArgs>(CallEventType.WaitForIncomingCall);
+                second.Listen(address);
+                rec.WaitFor<ErrorEventArgs>(CallEventType.ListeningFailed);
+                // back in Configured: the call can try again elsewhere
+                second.Call("NativeCallTest_nobody_" + websocket);
+                rec.WaitFor<ErrorEventArgs>(CallEventType.ConnectionFailed);
+                Assert.Equal(AWebRtcCall.CallState.Configured, ((AWebRtcCall)second).State);
+            }
+        }
+
+        [Fact]
+        public void DisposingTheFactoryDisposesItsCalls()
+        {
+            var factory = new NativeWebRtcCallFactory();
+            var call = (AWebRtcCall)factory.Create(Config(false));
+            factory.Dispose();
+            Assert.True(call.IsDisposed);
+        }
+
+        [Fact]
+        public void StateRules()
+        {
+            using (var factory = new NativeWebRtcCallFactory())
+            {
+                var listener = factory.Create(Config(false));
+                var rec = new CallRecorder(listener);
+                listener.Configure(new MediaConfig());
+                // a second configuration without renegotiation is not allowed
+                Assert.Throws<System.InvalidOperationException>(() => listener.Configure(new MediaConfig()));
+                // Listen while configuring runs once configuration completes
+                listener.Listen("NativeCallTest_rules");
+                Assert.Equal(AWebRtcCall.CallState.Configuring, ((AWebRtcCall)listener).State);
+                rec.WaitFor<CallEventArgs>(CallEventType.ConfigurationComplete);
+                rec.WaitFor<WaitForIncomingCallEventArgs>(CallEventType.WaitForIncomingCall);
+                Assert.Throws<System.InvalidOperationException>(() => listener.Call("NativeCallTest_rules"));
+                listener.Dispose();
+                Assert.Throws<System.InvalidOperationException>(() => listener.Send("x"));
+            }
+        }
+
+        [Fact]
+        public void MalformedDescriptionFailsTheNegotiation()
+        {
+            using (var factory = new NativeWebRtcCallFactory())
+            {
+                var peer = new Braterel.Net.Native.WebRtcDataPeer(new ConnectionId(1), new IceServer[0], factory.NetworkFactory);
+                peer.AddSignalingMessage("{\"type\":\"offer\",\"sdp\":\"v=0\"}");
+                var watch = System.Diagnostics.Stopwatch.StartNew();
+                while (peer.State != Braterel.Net.Native.WebRtcDataPeer.PeerState.Failed && watch.ElapsedMilliseconds < 5000)
+                {
+                    peer.Update();
+                    System.Threading.Thread.Sleep(5);
+                }
+                Assert.Equal(Braterel.Net.Native.WebRtcDataPeer.PeerState.Failed, peer.State);
+                peer.Dispose();
+            }
+        }
     }
 }
