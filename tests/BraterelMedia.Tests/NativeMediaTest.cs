@@ -1,0 +1,68 @@
+using System.Collections.Generic;
+using System.Linq;
+using Braterel.Media;
+using Braterel.Media.Native;
+using Xunit;
+
+namespace Braterel.Tests
+{
+    public class NativeMediaTest : IClassFixture<SignalingServerFixture>
+    {
+        private SignalingServerFixture mServer;
+
+        public NativeMediaTest(SignalingServerFixture server)
+        {
+            mServer = server;
+        }
+
+        [Fact]
+        public void UnknownDeviceOrUnmetSizeFailsConfiguration()
+        {
+            using (var factory = new NativeWebRtcCallFactory())
+            {
+                var call = factory.Create(new NetworkConfig { SignalingUrl = "" });
+                var rec = new CallRecorder(call);
+                call.Configure(new MediaConfig { VideoDeviceName = "NativeMediaTest_no_such_camera" });
+                rec.WaitFor<ErrorEventArgs>(CallEventType.ConfigurationFailed);
+                call.Configure(new MediaConfig { MinWidth = 100000 });
+                rec.WaitFor<ErrorEventArgs>(CallEventType.ConfigurationFailed);
+                // Configure can be called again after a failure
+                call.Configure(new MediaConfig { VideoDeviceName = factory.GetVideoDevices()[0] });
+                rec.WaitFor<CallEventArgs>(CallEventType.ConfigurationComplete);
+            }
+        }
+
+        [Fact]
+        public void ConferenceOfThree()
+        {
+            using (var factory = new NativeWebRtcCallFactory())
+            {
+                var calls = new List<ICall>();
+                for (int i = 0; i < 3; i++)
+                    calls.Add(factory.Create(new NetworkConfig { SignalingUrl = mServer.Url + "/conference", IsConference = true }));
+                var rec = new CallRecorder(calls.ToArray());
+                var accepted = new Dictionary<object, int>();
+                var received = new List<object>();
+                foreach (var call in calls)
+                {
+                    call.CallEvent += (sender, e) =>
+                    {
+                        if (e.Type == CallEventType.CallAccepted)
+                            accepted[sender] = accepted.GetValueOrDefault(sender) + 1;
+                        if (e.Type == CallEventType.Message)
+                            received.Add(sender);
+                    };
+                    call.Listen("NativeMediaTest_conference");
+                }
+                for (int i = 0; i < 6; i++)
+                    rec.WaitFor<CallAcceptedEventArgs>(CallEventType.CallAccepted);
+                Assert.All(calls, c => Assert.Equal(2, accepted[c]));
+
+                calls[0].Send("to everybody");
+                rec.WaitFor<MessageEventArgs>(CallEventType.Message, m => m.Content == "to everybody");
+                rec.WaitFor<MessageEventArgs>(CallEventType.Message, m => m.Content == "to everybody");
+                Assert.Equal(new object[] { calls[1], calls[2] }, received.OrderBy(c => calls.IndexOf((ICall)c)).ToArray());
+            }
+        }
+    }
+}
