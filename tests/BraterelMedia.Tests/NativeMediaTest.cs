@@ -64,5 +64,26 @@ namespace Braterel.Tests
                 Assert.Equal(new object[] { calls[1], calls[2] }, received.OrderBy(c => calls.IndexOf((ICall)c)).ToArray());
             }
         }
+
+        [Fact]
+        public void RenegotiationReplacesTheLocalStream()
+        {
+            using (var factory = new NativeWebRtcCallFactory())
+            {
+                var listener = factory.Create(new NetworkConfig { SignalingUrl = "", AllowRenegotiation = true });
+                var caller = factory.Create(new NetworkConfig { SignalingUrl = "", AllowRenegotiation = true });
+                var rec = new CallRecorder(listener, caller);
+                listener.Listen("NativeMediaTest_renegotiation");
+                rec.WaitFor<WaitForIncomingCallEventArgs>(CallEventType.WaitForIncomingCall);
+                caller.Call("NativeMediaTest_renegotiation");
+                rec.WaitFor<CallAcceptedEventArgs>(CallEventType.CallAccepted);
+                rec.WaitFor<CallAcceptedEventArgs>(CallEventType.CallAccepted);
+                rec.WaitFor<FrameUpdateEventArgs>(CallEventType.FrameUpdate, f => f.IsRemote && f.Frame.Width == 320);
+
+                caller.Configure(new MediaConfig { IdealWidth = 160, IdealHeight = 120 });
+                var frame = rec.WaitFor<FrameUpdateEventArgs>(CallEventType.FrameUpdate, f => f.IsRemote && f.Frame.Width == 160);
+                Assert.Equal(120, frame.Frame.Height);
+            }
+        }
     }
 }
