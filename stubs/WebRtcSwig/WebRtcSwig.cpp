@@ -60,21 +60,28 @@ static std::condition_variable g_queueCv;
 static std::deque<std::function<void()>> g_queue;
 static bool g_workerStarted = false;
 static void Tick();
+static void AudioTick();
 static const auto kFrameInterval = std::chrono::milliseconds(66);
+static const auto kAudioInterval = std::chrono::milliseconds(10);
 
 static void WorkerLoop() {
   auto nextTick = std::chrono::steady_clock::now() + kFrameInterval;
+  auto nextAudio = std::chrono::steady_clock::now() + kAudioInterval;
   while (true) {
     std::function<void()> task;
     {
       std::unique_lock<std::mutex> lock(g_queueMutex);
-      g_queueCv.wait_until(lock, nextTick, [] { return !g_queue.empty(); });
+      g_queueCv.wait_until(lock, std::min(nextTick, nextAudio), [] { return !g_queue.empty(); });
       if (!g_queue.empty()) {
         task = std::move(g_queue.front());
         g_queue.pop_front();
       }
     }
     if (task) task();
+    if (std::chrono::steady_clock::now() >= nextAudio) {
+      AudioTick();
+      nextAudio += kAudioInterval;
+    }
     if (std::chrono::steady_clock::now() >= nextTick) {
       Tick();
       nextTick += kFrameInterval;
@@ -281,6 +288,18 @@ EXPORT void CSharp_RTCPeerConnectionObserver_director_connect(PCObserver* p, voi
   p->signaling = a; p->iceConnection = b; p->gathering = c; p->candidate = d;
   p->dataChannel = e; p->addStream = f; p->removeStream = g; p->renegotiation = h;
 }
+struct AudioCallback { void (*onData)(void*, int, int, unsigned int, unsigned int) = nullptr; };
+EXPORT void* CSharp_new_RTCAudioCallback() { return Born(new AudioCallback()); }
+EXPORT void CSharp_delete_RTCAudioCallback(AudioCallback* p) { Die(p); }
+EXPORT void* CSharp_RTCAudioCallback_SWIGUpcast(void* p) { return p; }
+EXPORT void CSharp_RTCAudioCallback_director_connect(AudioCallback* p, void (*a)(void*, int, int, unsigned int, unsigned int)) { p->onData = a; }
+EXPORT unsigned int CSharp_RTCAudioCallback_CopyBuffer(AudioCallback*, const uint8_t* data, int bits, int, unsigned int channels,
+    unsigned int frames, uint8_t* out, unsigned int length) {
+  unsigned int n = std::min(length, (unsigned int)(bits / 8) * channels * frames);
+  if (data && out && n) memcpy(out, data, n);
+  return n;
+}
+
 // The observer, if it is still alive; read when the callback is made.
 template <class T> static T* Live(T* p) {
   std::lock_guard<std::recursive_mutex> lock(g_mutex);
@@ -323,6 +342,7 @@ struct StreamCore {
   double volume = 1.0;
   AudioOptions options;
   std::set<MediaStream*> sinks;
+  std::set<AudioCallback*> audioCallbacks;
   std::vector<std::weak_ptr<StreamCore>> remotes;  // copies at the other side of joined connections
   std::weak_ptr<StreamCore> source;                // of a copy: the stream it copies
 };
@@ -396,6 +416,14 @@ EXPORT void CSharp_RTCMediaStream_UnregisterFrameCallback(MediaStream* ms) {
   ms->callback = nullptr;
   ms->core->sinks.erase(ms);
 }
+EXPORT void CSharp_RTCMediaStream_RegisterAudioCallback(MediaStream* ms, AudioCallback* cb) {
+  std::lock_guard<std::recursive_mutex> lock(g_mutex);
+  ms->core->audioCallbacks.insert(cb);
+}
+EXPORT void CSharp_RTCMediaStream_UnregisterAudioCallback(MediaStream* ms, AudioCallback* cb) {
+  std::lock_guard<std::recursive_mutex> lock(g_mutex);
+  ms->core->audioCallbacks.erase(cb);
+}
 EXPORT void CSharp_RTCMediaStream_SetVolume(MediaStream* ms, double volume) {
   std::lock_guard<std::recursive_mutex> lock(g_mutex);
   ms->core->volume = volume;
@@ -423,6 +451,34 @@ static std::shared_ptr<VideoFrame> CameraFrame(StreamCore& core) {
 static void AddSinks(StreamCore& core, std::vector<FrameCallback*>& out) {
   for (MediaStream* ms : core.sinks)
     if (ms->callback) out.push_back(ms->callback);
+}
+
+// The stand-in microphone: every 10 ms, 10 ms of a 16-bit mono 440 Hz tone at 48 kHz, scaled by
+// the volume of the sending stream and of its copy, to the audio callbacks of the copies.
+static const int kSampleRate = 48000, kAudioFrames = kSampleRate / 100;
+static long g_audioTicks = 0;
+static void AudioTick() {
+  std::vector<std::pair<std::shared_ptr<std::vector<int16_t>>, std::vector<AudioCallback*>>> deliveries;
+  {
+    std::lock_guard<std::recursive_mutex> lock(g_mutex);
+    long start = g_audioTicks++ * kAudioFrames;
+    for (auto& weak : g_localStreams) {
+      auto core = weak.lock();
+      if (!core || !core->audio) continue;
+      for (auto& remoteWeak : core->remotes) {
+        auto remote = remoteWeak.lock();
+        if (!remote || remote->audioCallbacks.empty()) continue;
+        auto pcm = std::make_shared<std::vector<int16_t>>(kAudioFrames);
+        double gain = core->volume * remote->volume;
+        for (int i = 0; i < kAudioFrames; i++)
+          (*pcm)[i] = (int16_t)(8000 * gain * ((start + i) % 109 < 55 ? 1 : -1));
+        deliveries.push_back({pcm, std::vector<AudioCallback*>(remote->audioCallbacks.begin(), remote->audioCallbacks.end())});
+      }
+    }
+  }
+  for (auto& d : deliveries)
+    for (AudioCallback* cb : d.second)
+      if (Live(cb) && cb->onData) cb->onData(d.first->data(), 16, kSampleRate, 1, kAudioFrames);
 }
 
 // Every frame interval: a frame of each camera to the callbacks of its stream and of its copies.

@@ -85,5 +85,46 @@ namespace Braterel.Tests
                 Assert.Equal(120, frame.Frame.Height);
             }
         }
+
+        private static bool Silent(AudioFramesUpdateEventArgs e)
+        {
+            return e.Frame.Buffer.All(b => b == 0);
+        }
+
+        [Fact]
+        public void RawAudioAndVolume()
+        {
+            using (var factory = new NativeWebRtcCallFactory())
+            {
+                var listener = (NativeWebRtcCall)factory.Create(new NetworkConfig { SignalingUrl = "" });
+                var caller = (NativeWebRtcCall)factory.Create(new NetworkConfig { SignalingUrl = "" });
+                var rec = new CallRecorder(listener, caller);
+                var config = new NativeMediaConfig();
+                config.AudioOptions.rawAudioAccess = true;
+                listener.Configure(config);
+                listener.Listen("NativeMediaTest_audio");
+                rec.WaitFor<WaitForIncomingCallEventArgs>(CallEventType.WaitForIncomingCall);
+                caller.Call("NativeMediaTest_audio");
+                rec.WaitFor<CallAcceptedEventArgs>(CallEventType.CallAccepted);
+                rec.WaitFor<CallAcceptedEventArgs>(CallEventType.CallAccepted);
+
+                var audio = rec.WaitFor<AudioFramesUpdateEventArgs>(CallEventType.AudioFramesUpdate, a => !Silent(a));
+                Assert.Equal(16, audio.Frame.BitsPerSample);
+                Assert.Equal(48000, audio.Frame.SampleRate);
+                Assert.Equal(1u, audio.Frame.NumberOfChannels);
+                Assert.Equal(480u, audio.Frame.NumberOfFrames);
+                Assert.Equal(960, audio.Frame.Buffer.Length);
+
+                // the remote peer's volume at the listener
+                var peerId = audio.ConnectionId;
+                listener.SetVolume(0, peerId);
+                rec.WaitFor<AudioFramesUpdateEventArgs>(CallEventType.AudioFramesUpdate, a => Silent(a));
+                listener.SetVolume(1, peerId);
+                rec.WaitFor<AudioFramesUpdateEventArgs>(CallEventType.AudioFramesUpdate, a => !Silent(a));
+                // the caller's own stream as the listener receives it
+                caller.SetVolume(0, Braterel.Net.ConnectionId.INVALID);
+                rec.WaitFor<AudioFramesUpdateEventArgs>(CallEventType.AudioFramesUpdate, a => Silent(a));
+            }
+        }
     }
 }
