@@ -821,12 +821,7 @@ EXPORT void CSharp_delete_RTCPeerConnection(PeerConnectionHandle* h) {
   delete h;
 }
 // A stream added to or removed from a joined connection reaches the other side.
-EXPORT void CSharp_RTCPeerConnection_AddStream(PeerConnectionHandle* h, MediaStream* ms) {
-  std::lock_guard<std::recursive_mutex> lock(g_mutex);
-  auto& streams = h->pc->localStreams;
-  if (!ms || std::find(streams.begin(), streams.end(), ms->core) != streams.end()) return;
-  streams.push_back(ms->core);
-  auto pc = h->pc;
+static void PostSyncStreams(std::shared_ptr<PeerConnection> pc) {
   Post([pc] {
     std::vector<std::function<void()>> calls;
     {
@@ -838,21 +833,18 @@ EXPORT void CSharp_RTCPeerConnection_AddStream(PeerConnectionHandle* h, MediaStr
     for (auto& call : calls) call();
   });
 }
+EXPORT void CSharp_RTCPeerConnection_AddStream(PeerConnectionHandle* h, MediaStream* ms) {
+  std::lock_guard<std::recursive_mutex> lock(g_mutex);
+  auto& streams = h->pc->localStreams;
+  if (!ms || std::find(streams.begin(), streams.end(), ms->core) != streams.end()) return;
+  streams.push_back(ms->core);
+  PostSyncStreams(h->pc);
+}
 EXPORT void CSharp_RTCPeerConnection_RemoveStream(PeerConnectionHandle* h, MediaStream* ms) {
   std::lock_guard<std::recursive_mutex> lock(g_mutex);
   auto& streams = h->pc->localStreams;
   auto it = ms ? std::find(streams.begin(), streams.end(), ms->core) : streams.end();
   if (it == streams.end()) return;
   streams.erase(it);
-  auto pc = h->pc;
-  Post([pc] {
-    std::vector<std::function<void()>> calls;
-    {
-      std::lock_guard<std::recursive_mutex> lock(g_mutex);
-      auto partner = pc->partner.lock();
-      if (!partner || pc->closed) return;
-      SyncStreams(pc, partner, calls);
-    }
-    for (auto& call : calls) call();
-  });
+  PostSyncStreams(h->pc);
 }
