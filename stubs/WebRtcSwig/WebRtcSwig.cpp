@@ -4,7 +4,10 @@
 //
 // What it does instead of WebRTC:
 // - one stand-in camera ("Stand-in Camera") that generates plain frames whose content changes
-//   from frame to frame;
+//   from frame to frame; the devices of video capturer factories that the application adds, whose
+//   capturers are started with a format and whose pushed frames become the stream's frames;
+// - a stand-in microphone giving a plain tone to the raw audio callbacks of the other side, and an
+//   audio device module that only keeps its speaker mute;
 // - peer connections that are joined in memory: once an offer and its answer are set on both
 //   sides, the two connections (of this process only) are joined; their data channels open and
 //   pass bytes, and added streams appear at the other side with their frames. Descriptions are
@@ -317,13 +320,18 @@ EXPORT unsigned int CSharp_RTCVideoFrame_CalculateByteSize(VideoFrame* f, int ty
   bool known = type == kABGR || type == kARGB || type == kBGRA || type == kRGBA;
   return known ? f->width * f->height * 4 : 0;
 }
-// Copies the pixels in the given libyuv order (ABGR: bytes R G B A; ARGB: B G R A; BGRA: A R G B;
-// RGBA: A B G R). Returns the bytes written, 0 if the buffer is too small or the type unknown.
+// Byte order of a pixel in the given libyuv type (ABGR: bytes R G B A; ARGB: B G R A; BGRA: A R G B;
+// RGBA: A B G R), as indices into R G B A; null for other types.
+static const int* ByteOrder(int type) {
+  static const int orders[][4] = {{0, 1, 2, 3}, {2, 1, 0, 3}, {3, 0, 1, 2}, {3, 2, 1, 0}};
+  return type == kABGR ? orders[0] : type == kARGB ? orders[1] : type == kBGRA ? orders[2] : type == kRGBA ? orders[3] : nullptr;
+}
+// Copies the pixels in the given type's order. Returns the bytes written, 0 if the buffer is too
+// small or the type unknown.
 EXPORT unsigned int CSharp_RTCVideoFrame_GetImageData(VideoFrame* f, int type, uint8_t* out, unsigned int length) {
   unsigned int size = CSharp_RTCVideoFrame_CalculateByteSize(f, type);
   if (size == 0 || length < size || out == nullptr) return 0;
-  static const int orders[][4] = {{0, 1, 2, 3}, {2, 1, 0, 3}, {3, 0, 1, 2}, {3, 2, 1, 0}};
-  const int* order = orders[type == kABGR ? 0 : type == kARGB ? 1 : type == kBGRA ? 2 : 3];
+  const int* order = ByteOrder(type);
   for (unsigned int i = 0; i < size; i += 4)
     for (int c = 0; c < 4; c++) out[i + c] = f->rgba[i + order[c]];
   return size;
@@ -332,9 +340,51 @@ EXPORT unsigned int CSharp_RTCVideoFrame_GetImageDataABGR(VideoFrame* f, uint8_t
   return CSharp_RTCVideoFrame_GetImageData(f, kABGR, out, length);
 }
 
+// ---- custom video sources ----------------------------------------------------------------------
+struct StreamCore;
+struct VideoFormatPod { int width, height; long long interval; unsigned int fourcc; };
+EXPORT void* CSharp_VideoFormat_SWIGUpcast(void* p) { return p; }
+EXPORT int CSharp_VideoFormatPod_width_get(VideoFormatPod* p) { return p->width; }
+EXPORT int CSharp_VideoFormatPod_height_get(VideoFormatPod* p) { return p->height; }
+EXPORT long long CSharp_VideoFormatPod_interval_get(VideoFormatPod* p) { return p->interval; }
+EXPORT unsigned int CSharp_VideoFormatPod_fourcc_get(VideoFormatPod* p) { return p->fourcc; }
+
+// HLCustomVideoCapturer: frames pushed with UpdateFrame go to the stream it was started for.
+struct CustomCapturer {
+  int (*start)(VideoFormatPod*) = nullptr;
+  void (*stop)() = nullptr;
+  VideoFormatPod format{};
+  std::weak_ptr<StreamCore> stream;
+};
+EXPORT void* CSharp_new_HLCustomVideoCapturer() { return Born(new CustomCapturer()); }
+EXPORT void CSharp_delete_HLCustomVideoCapturer(CustomCapturer* c) { Die(c); }
+EXPORT void CSharp_HLCustomVideoCapturer_director_connect(CustomCapturer* c, int (*start)(VideoFormatPod*), void (*stop)()) {
+  c->start = start;
+  c->stop = stop;
+}
+
+// HLVideoCapturerFactory: the application's device names and capturers.
+struct CapturerFactory {
+  StringVector* (*getVideoDevices)() = nullptr;
+  CustomCapturer* (*create)(const char*) = nullptr;
+};
+EXPORT void* CSharp_new_HLVideoCapturerFactory() { return Born(new CapturerFactory()); }
+EXPORT void CSharp_delete_HLVideoCapturerFactory(CapturerFactory* f) { Die(f); }
+EXPORT void CSharp_HLVideoCapturerFactory_director_connect(CapturerFactory* f, StringVector* (*devices)(),
+    CustomCapturer* (*create)(const char*)) {
+  f->getVideoDevices = devices;
+  f->create = create;
+}
+static StringVector DevicesOf(CapturerFactory* f) {
+  StringVector* names = (Live(f) && f->getVideoDevices) ? f->getVideoDevices() : nullptr;
+  return names ? *names : StringVector();
+}
+
 // ---- media streams -----------------------------------------------------------------------------
 struct MediaStream;
 struct StreamCore {
+  ~StreamCore();
+  CustomCapturer* capturer = nullptr;  // of a local stream from a custom video source
   int id = 0;
   bool video = false, audio = false, remote = false;
   int width = 0, height = 0;
@@ -357,11 +407,23 @@ static void Detach(const std::shared_ptr<StreamCore>& copy) {
     it = (!r || r == copy) ? remotes.erase(it) : it + 1;
   }
 }
+// A capturer is stopped with its stream, unless it has been started for another stream since.
+StreamCore::~StreamCore() {
+  if (CustomCapturer* c = capturer)
+    Post([c] {
+      if (Live(c) && c->stream.expired() && c->stop) c->stop();
+    });
+}
 struct MediaStream { std::shared_ptr<StreamCore> core; FrameCallback* callback = nullptr; };
 static std::vector<std::weak_ptr<StreamCore>> g_localStreams;
 static int g_nextId = 1;
 
-struct Factory { StringVector devices{"Stand-in Camera"}; };
+struct AudioDeviceModule { bool speakerMute = false; };
+struct Factory {
+  StringVector devices{"Stand-in Camera"};
+  std::vector<CapturerFactory*> external;
+  AudioDeviceModule adm;
+};
 static const int kCameraMaxWidth = 1920, kCameraMaxHeight = 1080;
 
 EXPORT void* CSharp_new_RTCPeerConnectionFactory() {
@@ -371,7 +433,38 @@ EXPORT void* CSharp_new_RTCPeerConnectionFactory() {
 }
 EXPORT void CSharp_delete_RTCPeerConnectionFactory(Factory* f) { delete f; }
 EXPORT unsigned int CSharp_RTCPeerConnectionFactory_Initialize(Factory*) { return 1; }
-EXPORT void* CSharp_RTCPeerConnectionFactory_GetVideoDevices(Factory* f) { return new StringVector(f->devices); }
+EXPORT void* CSharp_RTCPeerConnectionFactory_GetVideoDevices(Factory* f) {
+  auto names = new StringVector(f->devices);
+  for (CapturerFactory* x : f->external) {
+    StringVector more = DevicesOf(x);
+    names->insert(names->end(), more.begin(), more.end());
+  }
+  return names;
+}
+EXPORT void CSharp_RTCPeerConnectionFactory_AddVideoCaptureFactory__SWIG_1(Factory* f, CapturerFactory* x) { f->external.push_back(x); }
+
+EXPORT void* CSharp_RTCPeerConnectionFactory_GetAudioDeviceModule(Factory* f) { return &f->adm; }
+EXPORT void* CSharp_AudioDeviceModule_SWIGUpcast(void* p) { return p; }
+EXPORT void* CSharp_RefCountedModule_SWIGUpcast(void* p) { return p; }
+EXPORT int CSharp_AudioDeviceModule_SetSpeakerMute(AudioDeviceModule* m, unsigned int enable) {
+  m->speakerMute = enable != 0;
+  return 0;
+}
+EXPORT int CSharp_AudioDeviceModule_SpeakerMute(AudioDeviceModule* m, bool* enabled) {
+  if (!enabled) return -1;
+  *enabled = m->speakerMute;
+  return 0;
+}
+
+// The capturer that an added factory gives for one of its device names; null if none does.
+static CustomCapturer* CreateCapturer(Factory* f, const std::string& name) {
+  for (CapturerFactory* x : f->external) {
+    StringVector names = DevicesOf(x);
+    if (std::find(names.begin(), names.end(), name) != names.end() && Live(x) && x->create)
+      return Live(x->create(name.c_str()));
+  }
+  return nullptr;
+}
 
 // The size within min and max that is closest to the ideal one; 0 if there is none.
 static int PickSize(int ideal, int minimum, int maximum, int cameraMax, int fallback) {
@@ -385,13 +478,26 @@ EXPORT void* CSharp_RTCPeerConnectionFactory_CreateMediaStream__SWIG_1(Factory* 
   core->audio = c->audio;
   core->video = c->video;
   if (options) core->options = *options;
+  CustomCapturer* capturer = nullptr;
   if (c->video) {
     if (c->hasDevice && !c->videoDeviceName.empty() &&
-        std::find(f->devices.begin(), f->devices.end(), c->videoDeviceName) == f->devices.end())
+        std::find(f->devices.begin(), f->devices.end(), c->videoDeviceName) == f->devices.end() &&
+        !(capturer = CreateCapturer(f, c->videoDeviceName)))
       return nullptr;
-    core->width = PickSize(c->idealWidth, c->minWidth, c->maxWidth, kCameraMaxWidth, 640);
-    core->height = PickSize(c->idealHeight, c->minHeight, c->maxHeight, kCameraMaxHeight, 480);
+    // a custom source takes any size
+    core->width = PickSize(c->idealWidth, c->minWidth, c->maxWidth, capturer ? INT32_MAX : kCameraMaxWidth, 640);
+    core->height = PickSize(c->idealHeight, c->minHeight, c->maxHeight, capturer ? INT32_MAX : kCameraMaxHeight, 480);
     if (core->width == 0 || core->height == 0) return nullptr;
+  }
+  if (capturer) {
+    // 30 frames per second of the frame's own byte order, libyuv's FOURCC_ABGR
+    capturer->format = VideoFormatPod{core->width, core->height, 1000000000LL / 30, 0x52474241};
+    {
+      std::lock_guard<std::recursive_mutex> lock(g_mutex);
+      capturer->stream = core;
+    }
+    if (capturer->start && !capturer->start(&capturer->format)) return nullptr;
+    core->capturer = capturer;
   }
   std::lock_guard<std::recursive_mutex> lock(g_mutex);
   core->id = g_nextId++;
@@ -493,7 +599,7 @@ static void Tick() {
         continue;
       }
       ++it;
-      if (!core->video) continue;
+      if (!core->video || core->capturer) continue;
       std::vector<FrameCallback*> callbacks;
       AddSinks(*core, callbacks);
       for (auto& weak : core->remotes)
@@ -504,6 +610,32 @@ static void Tick() {
   for (auto& d : deliveries)
     for (FrameCallback* cb : d.second)
       if (Live(cb) && cb->onFrame) cb->onFrame(d.first.get());
+}
+
+// A frame of a custom source to the callbacks of its stream and of the stream's copies.
+EXPORT void CSharp_HLCustomVideoCapturer_UpdateFrame(CustomCapturer* c, int type, const uint8_t* data, unsigned int length,
+    int width, int height) {
+  const int* order = ByteOrder(type);
+  if (!order || !data || width <= 0 || height <= 0 || length < (unsigned int)width * height * 4) return;
+  auto frame = std::make_shared<VideoFrame>();
+  frame->width = width;
+  frame->height = height;
+  frame->rgba.resize((size_t)width * height * 4);
+  for (size_t i = 0; i < frame->rgba.size(); i += 4)
+    for (int k = 0; k < 4; k++) frame->rgba[i + order[k]] = data[i + k];
+  std::vector<FrameCallback*> callbacks;
+  {
+    std::lock_guard<std::recursive_mutex> lock(g_mutex);
+    auto core = c->stream.lock();
+    if (!core) return;
+    AddSinks(*core, callbacks);
+    for (auto& weak : core->remotes)
+      if (auto remote = weak.lock()) AddSinks(*remote, callbacks);
+  }
+  Post([frame, callbacks] {
+    for (FrameCallback* cb : callbacks)
+      if (Live(cb) && cb->onFrame) cb->onFrame(frame.get());
+  });
 }
 
 // ---- data channels -----------------------------------------------------------------------------

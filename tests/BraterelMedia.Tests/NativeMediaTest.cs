@@ -1,7 +1,11 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Runtime.InteropServices;
+using System.Threading;
 using Braterel.Media;
 using Braterel.Media.Native;
+using WebRtcCSharp;
 using Xunit;
 
 namespace Braterel.Tests
@@ -124,6 +128,101 @@ namespace Braterel.Tests
                 // the caller's own stream as the listener receives it
                 caller.SetVolume(0, Braterel.Net.ConnectionId.INVALID);
                 rec.WaitFor<AudioFramesUpdateEventArgs>(CallEventType.AudioFramesUpdate, a => Silent(a));
+            }
+        }
+
+        private class TestCapturer : HLCustomVideoCapturer
+        {
+            public int Width, Height;
+            public volatile bool Stopped;
+
+            public override bool Start(VideoFormat format)
+            {
+                Width = format.width;
+                Height = format.height;
+                return true;
+            }
+
+            public override void Stop()
+            {
+                Stopped = true;
+            }
+        }
+
+        private class TestCapturerFactory : HLVideoCapturerFactory
+        {
+            public TestCapturer Capturer = new TestCapturer();
+
+            public override StringVector GetVideoDevices()
+            {
+                var names = new StringVector();
+                names.Add("Test Source");
+                return names;
+            }
+
+            public override HLCustomVideoCapturer Create(string deviceName)
+            {
+                return deviceName == "Test Source" ? Capturer : null;
+            }
+        }
+
+        [Fact]
+        public void CustomVideoSource()
+        {
+            using (var factory = new NativeWebRtcCallFactory())
+            using (var source = new TestCapturerFactory())
+            {
+                factory.AddVideoCapturerFactory(source);
+                Assert.Contains("Test Source", factory.GetVideoDevices());
+                var listener = factory.Create(new NetworkConfig { SignalingUrl = "" });
+                var caller = factory.Create(new NetworkConfig { SignalingUrl = "" });
+                var rec = new CallRecorder(listener, caller);
+                listener.Configure(new MediaConfig { VideoDeviceName = "Test Source", IdealWidth = 4, IdealHeight = 2 });
+                rec.WaitFor<CallEventArgs>(CallEventType.ConfigurationComplete);
+                Assert.Equal(4, source.Capturer.Width);
+                Assert.Equal(2, source.Capturer.Height);
+
+                // bytes R G B A of 3x2 pixels, pushed as an application's capture thread does
+                byte[] pixels = Enumerable.Range(1, 24).Select(i => (byte)(i * 10)).ToArray();
+                using (new Timer(_ => source.Capturer.UpdateFrame(VideoType.kABGR, pixels, (uint)pixels.Length, 3, 2), null, 0, 20))
+                {
+                    Assert.Equal(pixels, rec.WaitFor<FrameUpdateEventArgs>(CallEventType.FrameUpdate, f => !f.IsRemote).Frame.Buffer);
+                    listener.Listen("NativeMediaTest_custom_source");
+                    rec.WaitFor<WaitForIncomingCallEventArgs>(CallEventType.WaitForIncomingCall);
+                    caller.Call("NativeMediaTest_custom_source");
+                    var remote = rec.WaitFor<FrameUpdateEventArgs>(CallEventType.FrameUpdate, f => f.IsRemote && f.Frame.Width == 3);
+                    Assert.Equal(pixels, remote.Frame.Buffer);
+                }
+                listener.Dispose();
+                SpinWait.SpinUntil(() => source.Capturer.Stopped, 5000);
+                Assert.True(source.Capturer.Stopped);
+            }
+        }
+
+        private static bool SpeakerMute(NativeWebRtcCallFactory factory)
+        {
+            IntPtr value = Marshal.AllocHGlobal(1);
+            try
+            {
+                var module = factory.NetworkFactory.NativeFactory.GetAudioDeviceModule();
+                Assert.Equal(0, module.SpeakerMute(new SWIGTYPE_p_bool(value, false)));
+                return Marshal.ReadByte(value) != 0;
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(value);
+            }
+        }
+
+        [Fact]
+        public void GlobalMuteReachesTheSpeaker()
+        {
+            using (var factory = new NativeWebRtcCallFactory())
+            {
+                factory.SetGlobalMute(true);
+                Assert.True(SpeakerMute(factory));
+                factory.SetGlobalMute(false);
+                Assert.False(SpeakerMute(factory));
             }
         }
     }
