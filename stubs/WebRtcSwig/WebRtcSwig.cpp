@@ -460,7 +460,7 @@ EXPORT int CSharp_AudioDeviceModule_SpeakerMute(AudioDeviceModule* m, bool* enab
 static CustomCapturer* CreateCapturer(Factory* f, const std::string& name) {
   for (CapturerFactory* x : f->external) {
     StringVector names = DevicesOf(x);
-    if (std::find(names.begin(), names.end(), name) != names.end() && Live(x) && x->create)
+    if (std::find(names.begin(), names.end(), name) != names.end() && x->create)
       return Live(x->create(name.c_str()));
   }
   return nullptr;
@@ -554,9 +554,22 @@ static std::shared_ptr<VideoFrame> CameraFrame(StreamCore& core) {
   return frame;
 }
 
-static void AddSinks(StreamCore& core, std::vector<FrameCallback*>& out) {
-  for (MediaStream* ms : core.sinks)
-    if (ms->callback) out.push_back(ms->callback);
+// The frame callbacks of a local stream and of its copies at the other side of joined connections.
+static std::vector<FrameCallback*> FrameSinks(StreamCore& core) {
+  std::vector<FrameCallback*> out;
+  auto add = [&out](StreamCore& s) {
+    for (MediaStream* ms : s.sinks)
+      if (ms->callback) out.push_back(ms->callback);
+  };
+  add(core);
+  for (auto& weak : core.remotes)
+    if (auto remote = weak.lock()) add(*remote);
+  return out;
+}
+
+static void DeliverFrame(const VideoFrame& frame, const std::vector<FrameCallback*>& callbacks) {
+  for (FrameCallback* cb : callbacks)
+    if (Live(cb) && cb->onFrame) cb->onFrame((void*)&frame);
 }
 
 // The stand-in microphone: every 10 ms, 10 ms of a 16-bit mono 440 Hz tone at 48 kHz, scaled by
@@ -600,16 +613,11 @@ static void Tick() {
       }
       ++it;
       if (!core->video || core->capturer) continue;
-      std::vector<FrameCallback*> callbacks;
-      AddSinks(*core, callbacks);
-      for (auto& weak : core->remotes)
-        if (auto remote = weak.lock()) AddSinks(*remote, callbacks);
+      auto callbacks = FrameSinks(*core);
       if (!callbacks.empty()) deliveries.push_back({CameraFrame(*core), callbacks});
     }
   }
-  for (auto& d : deliveries)
-    for (FrameCallback* cb : d.second)
-      if (Live(cb) && cb->onFrame) cb->onFrame(d.first.get());
+  for (auto& d : deliveries) DeliverFrame(*d.first, d.second);
 }
 
 // A frame of a custom source to the callbacks of its stream and of the stream's copies.
@@ -628,14 +636,9 @@ EXPORT void CSharp_HLCustomVideoCapturer_UpdateFrame(CustomCapturer* c, int type
     std::lock_guard<std::recursive_mutex> lock(g_mutex);
     auto core = c->stream.lock();
     if (!core) return;
-    AddSinks(*core, callbacks);
-    for (auto& weak : core->remotes)
-      if (auto remote = weak.lock()) AddSinks(*remote, callbacks);
+    callbacks = FrameSinks(*core);
   }
-  Post([frame, callbacks] {
-    for (FrameCallback* cb : callbacks)
-      if (Live(cb) && cb->onFrame) cb->onFrame(frame.get());
-  });
+  Post([frame, callbacks] { DeliverFrame(*frame, callbacks); });
 }
 
 // ---- data channels -----------------------------------------------------------------------------
