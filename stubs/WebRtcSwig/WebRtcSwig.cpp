@@ -61,7 +61,8 @@ static std::recursive_mutex g_mutex;  // guards every object below
 static std::mutex g_queueMutex;
 static std::condition_variable g_queueCv;
 static std::deque<std::function<void()>> g_queue;
-static bool g_workerStarted = false;
+static std::thread g_worker;
+static bool g_stopping = false;  // at exit
 static void Tick();
 static void AudioTick();
 static const auto kFrameInterval = std::chrono::milliseconds(66);
@@ -74,7 +75,8 @@ static void WorkerLoop() {
     std::function<void()> task;
     {
       std::unique_lock<std::mutex> lock(g_queueMutex);
-      g_queueCv.wait_until(lock, std::min(nextTick, nextAudio), [] { return !g_queue.empty(); });
+      g_queueCv.wait_until(lock, std::min(nextTick, nextAudio), [] { return g_stopping || !g_queue.empty(); });
+      if (g_stopping) return;
       if (!g_queue.empty()) {
         task = std::move(g_queue.front());
         g_queue.pop_front();
@@ -93,10 +95,7 @@ static void WorkerLoop() {
 }
 
 static void StartWorker() {
-  if (!g_workerStarted) {
-    g_workerStarted = true;
-    std::thread(WorkerLoop).detach();
-  }
+  if (!g_worker.joinable() && !g_stopping) g_worker = std::thread(WorkerLoop);
 }
 
 // Runs f later on the worker thread, never inside the caller's call.
@@ -107,8 +106,10 @@ static void Post(std::function<void()> f) {
   g_queueCv.notify_one();
 }
 
-// Objects with C# directors; a callback is made only while its object is alive.
+// Objects with C# directors; a callback is made only while its object is alive, and an object
+// deleted during callbacks on it is deleted when the last of them returns.
 static std::set<const void*> g_alive;
+static std::map<const void*, int> g_inCallbacks;
 template <class T> static T* Born(T* p) {
   std::lock_guard<std::recursive_mutex> lock(g_mutex);
   g_alive.insert(p);
@@ -118,6 +119,7 @@ template <class T> static void Die(T* p) {
   {
     std::lock_guard<std::recursive_mutex> lock(g_mutex);
     g_alive.erase(p);
+    if (g_inCallbacks.count(p)) return;
   }
   delete p;
 }
@@ -303,10 +305,18 @@ EXPORT unsigned int CSharp_RTCAudioCallback_CopyBuffer(AudioCallback*, const uin
   return n;
 }
 
-// The observer, if it is still alive; read when the callback is made.
-template <class T> static T* Live(T* p) {
+// The observer, if it is still alive, kept from deletion while the result is held; read when the
+// callback is made.
+template <class T> static std::shared_ptr<T> Live(T* p) {
   std::lock_guard<std::recursive_mutex> lock(g_mutex);
-  return (p && g_alive.count(p)) ? p : nullptr;
+  if (!p || !g_alive.count(p)) return nullptr;
+  g_inCallbacks[p]++;
+  return std::shared_ptr<T>(p, [](T* q) {
+    std::lock_guard<std::recursive_mutex> lock(g_mutex);
+    if (--g_inCallbacks[q] > 0) return;
+    g_inCallbacks.erase(q);
+    if (!g_alive.count(q)) delete q;
+  });
 }
 
 // ---- video frames ------------------------------------------------------------------------------
@@ -411,7 +421,7 @@ static void Detach(const std::shared_ptr<StreamCore>& copy) {
 StreamCore::~StreamCore() {
   if (CustomCapturer* c = capturer)
     Post([c] {
-      if (Live(c) && c->stream.expired() && c->stop) c->stop();
+      if (auto live = Live(c)) if (c->stream.expired() && c->stop) c->stop();
     });
 }
 struct MediaStream { std::shared_ptr<StreamCore> core; FrameCallback* callback = nullptr; };
@@ -461,7 +471,7 @@ static CustomCapturer* CreateCapturer(Factory* f, const std::string& name) {
   for (CapturerFactory* x : f->external) {
     StringVector names = DevicesOf(x);
     if (std::find(names.begin(), names.end(), name) != names.end() && x->create)
-      return Live(x->create(name.c_str()));
+      return Live(x->create(name.c_str())).get();
   }
   return nullptr;
 }
@@ -569,7 +579,7 @@ static std::vector<FrameCallback*> FrameSinks(StreamCore& core) {
 
 static void DeliverFrame(const VideoFrame& frame, const std::vector<FrameCallback*>& callbacks) {
   for (FrameCallback* cb : callbacks)
-    if (Live(cb) && cb->onFrame) cb->onFrame((void*)&frame);
+    if (auto live = Live(cb)) if (cb->onFrame) cb->onFrame((void*)&frame);
 }
 
 // The stand-in microphone: every 10 ms, 10 ms of a 16-bit mono 440 Hz tone at 48 kHz, scaled by
@@ -597,7 +607,7 @@ static void AudioTick() {
   }
   for (auto& d : deliveries)
     for (AudioCallback* cb : d.second)
-      if (Live(cb) && cb->onData) cb->onData(d.first->data(), 16, kSampleRate, 1, kAudioFrames);
+      if (auto live = Live(cb)) if (cb->onData) cb->onData(d.first->data(), 16, kSampleRate, 1, kAudioFrames);
 }
 
 // Every frame interval: a frame of each camera to the callbacks of its stream and of its copies.
@@ -677,7 +687,7 @@ EXPORT unsigned int CSharp_DataBuffer_GetData(DataBuffer* b, uint8_t* out, unsig
   return n;
 }
 
-static DataChannelObserver* ObserverOf(const std::shared_ptr<Channel>& c) {
+static std::shared_ptr<DataChannelObserver> ObserverOf(const std::shared_ptr<Channel>& c) {
   std::lock_guard<std::recursive_mutex> lock(g_mutex);
   return Live(c->observer);
 }
@@ -725,7 +735,7 @@ struct PeerConnection : std::enable_shared_from_this<PeerConnection> {
 struct PeerConnectionHandle { std::shared_ptr<PeerConnection> pc; };  // RTCPeerConnection
 static std::map<int, std::weak_ptr<PeerConnection>> g_connections;
 
-static PCObserver* ObserverOf(const std::shared_ptr<PeerConnection>& pc) {
+static std::shared_ptr<PCObserver> ObserverOf(const std::shared_ptr<PeerConnection>& pc) {
   std::lock_guard<std::recursive_mutex> lock(g_mutex);
   return Live(pc->observer);
 }
@@ -789,7 +799,8 @@ static void CreateDescription(PeerConnectionHandle* h, CreateObserver* o, const 
       else if (t == "answer" && !(pc->hasRemote && pc->remote.type == "offer")) error = "No remote offer to answer.";
       else desc = new SessionDescription{t, MakeSdp(*pc)};
     }
-    if (!Live(o)) { delete desc; return; }
+    auto live = Live(o);
+    if (!live) { delete desc; return; }
     if (desc) { if (o->onSuccess) o->onSuccess(desc); else delete desc; }
     else if (o->onFailure) o->onFailure(error.c_str());
   });
@@ -799,7 +810,8 @@ EXPORT void CSharp_RTCPeerConnection_CreateAnswer(PeerConnectionHandle* h, Creat
 
 static void PostSetResult(SetObserver* o, std::string error) {
   Post([o, error] {
-    if (!Live(o)) return;
+    auto live = Live(o);
+    if (!live) return;
     if (error.empty()) { if (o->onSuccess) o->onSuccess(); }
     else if (o->onFailure) o->onFailure(error.c_str());
   });
@@ -983,3 +995,15 @@ EXPORT void CSharp_RTCPeerConnection_RemoveStream(PeerConnectionHandle* h, Media
   streams.erase(it);
   PostSyncStreams(h->pc);
 }
+
+// At exit the worker stops before the objects it uses are destroyed (in reverse order of definition).
+static struct WorkerStop {
+  ~WorkerStop() {
+    {
+      std::lock_guard<std::mutex> lock(g_queueMutex);
+      g_stopping = true;
+    }
+    g_queueCv.notify_one();
+    if (g_worker.joinable()) g_worker.join();
+  }
+} g_workerStop;
