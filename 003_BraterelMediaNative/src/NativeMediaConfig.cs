@@ -18,8 +18,8 @@ namespace Braterel.Media.Native
         protected NativeMediaConfig(NativeMediaConfig config) : base(config)
         {            
             // The options are cloned so that changing them on the copy leaves the original
-            // untouched.
-            mOptions = config.mOptions.DeepClone();          
+            // untouched. Null options stay null.
+            mOptions = config.mOptions == null ? null : config.mOptions.DeepClone();          
         }
 
         public override MediaConfig DeepClone()

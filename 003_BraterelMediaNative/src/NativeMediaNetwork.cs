@@ -256,13 +256,13 @@ namespace Braterel.Media.Native
             // does not affect existing peers.
             bool rawAudioAccess = false;
             NativeMediaConfig nativeConfig = mConfig as NativeMediaConfig;
-            if (nativeConfig != null)
+            if (nativeConfig != null && nativeConfig.AudioOptions != null)
             {
                 rawAudioAccess = nativeConfig.AudioOptions.rawAudioAccess;
             }
 
-            // Relies on mConfig having been set by Configure.
-            var val = new MediaPeer(peerId, urls, factory, mConfig.Format, rawAudioAccess);
+            // Before Configure there is no config yet, and the peer uses the default format.
+            var val = new MediaPeer(peerId, urls, factory, (mConfig ?? new MediaConfig()).Format, rawAudioAccess);
             
             // A peer created after Configure starts with the current local stream.
             if(mLocalStream != null)

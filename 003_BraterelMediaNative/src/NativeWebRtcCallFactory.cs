@@ -52,8 +52,8 @@ namespace Braterel.Media.Native
 
         public virtual void AddVideoCapturerFactory(HLVideoCapturerFactory factory)
         {
-            // The capturer factory is not added to mVideoFactories, so Dispose here does not
-            // dispose it.
+            // Kept in mVideoFactories, so Dispose here disposes it too.
+            mVideoFactories.Add(factory);
             mNetworkFactory.NativeFactory.AddVideoCaptureFactory(factory);
         }
 

@@ -119,6 +119,36 @@ namespace Braterel.Tests
         }
 
         [Fact]
+        public void MediaNetworkConnectsBeforeConfigure()
+        {
+            using (var factory = new NativeWebRtcCallFactory())
+            {
+                var server = new NativeMediaNetwork(new Braterel.Net.Native.SignalingConfig(new LocalNetwork()), new IceServer[0], factory.NetworkFactory);
+                var client = new NativeMediaNetwork(new Braterel.Net.Native.SignalingConfig(new LocalNetwork()), new IceServer[0], factory.NetworkFactory);
+                server.StartServer("NativeCallTest_unconfigured");
+                NetworkTestHelper.WaitFor(server, NetEventType.ServerInitialized);
+                client.Connect("NativeCallTest_unconfigured");
+                var connected = new System.Collections.Generic.List<IBasicNetwork>();
+                var watch = System.Diagnostics.Stopwatch.StartNew();
+                while (connected.Count < 2 && watch.ElapsedMilliseconds < 10000)
+                {
+                    foreach (var net in new IBasicNetwork[] { server, client })
+                    {
+                        net.Update();
+                        NetworkEvent evt;
+                        while (net.Dequeue(out evt))
+                            if (evt.Type == NetEventType.NewConnection)
+                                connected.Add(net);
+                    }
+                    System.Threading.Thread.Sleep(5);
+                }
+                Assert.Equal(new IBasicNetwork[] { server, client }, connected.OrderBy(n => n == client));
+                server.Dispose();
+                client.Dispose();
+            }
+        }
+
+        [Fact]
         public void MalformedDescriptionFailsTheNegotiation()
         {
             using (var factory = new NativeWebRtcCallFactory())
