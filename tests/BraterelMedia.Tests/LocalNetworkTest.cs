@@ -12,7 +12,7 @@ namespace Braterel.Tests
             using (var server = new LocalNetwork())
             using (var client = new LocalNetwork())
             {
-                CheckListenConnectSendDisconnect(server, client, "LocalNetworkTest_job");
+                CheckListenConnectSendDisconnect(server, client, "LocalNetworkTest_listen");
             }
         }
 

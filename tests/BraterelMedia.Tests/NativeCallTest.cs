@@ -23,7 +23,7 @@ namespace Braterel.Tests
         [Theory]
         [InlineData(false)]
         [InlineData(true)]
-        public void CallJob(bool websocket)
+        public void ConfigureListenCallSendAndEnd(bool websocket)
         {
             using (var factory = new NativeWebRtcCallFactory())
             {
@@ -41,7 +41,7 @@ namespace Braterel.Tests
                 Assert.Equal(120, local.Frame.Height);
                 Assert.Equal(160 * 120 * 4, local.Frame.Buffer.Length);
 
-                string address = "NativeCallTest_job_" + websocket;
+                string address = "NativeCallTest_call_" + websocket;
                 listener.Listen(address);
                 Assert.Equal(address, rec.WaitFor<WaitForIncomingCallEventArgs>(CallEventType.WaitForIncomingCall).Address);
 

@@ -32,7 +32,7 @@ namespace Braterel.Tests
         }
 
         /// <summary>
-        /// The job shared by every IBasicNetwork: listen, connect, a message each way, disconnect.
+        /// What every IBasicNetwork must do: listen, connect, a message each way, disconnect.
         /// </summary>
         public static void CheckListenConnectSendDisconnect(IBasicNetwork server, IBasicNetwork client, string address)
         {

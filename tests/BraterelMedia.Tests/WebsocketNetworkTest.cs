@@ -21,7 +21,7 @@ namespace Braterel.Tests
             using (var server = new WebsocketNetwork(mServer.Url))
             using (var client = new WebsocketNetwork(mServer.Url))
             {
-                CheckListenConnectSendDisconnect(server, client, "WebsocketNetworkTest_job");
+                CheckListenConnectSendDisconnect(server, client, "WebsocketNetworkTest_listen");
             }
         }
 
