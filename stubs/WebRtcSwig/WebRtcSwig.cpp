@@ -1,5 +1,5 @@
 // STAND-IN for the native WebRtcSwig library (the product's own build of a WebRTC engine), which
-// can't be had. It exports the CSharp_* entry points that the C# binding (002_WebRtcCSharp) reaches
+// can't be had. It exports the CSharp_* entry points that the C# binding (WebRtcCSharp) reaches
 // when calls are made, listened for, connected, exchange messages and stream frames, and no others.
 //
 // What it does instead of WebRTC:
